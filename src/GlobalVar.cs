@@ -62,6 +62,10 @@ namespace QiToolkit.Classes
         }
         public static XmlDocument XmlDoc { get; set; }
         public static Uri UpdateXmlLocation { get { return new Uri("https://updates.example/update-xml"); } }
+        /// <summary>
+        /// The package base address, resolved through the short link as FileExtract does for 7za.
+        /// </summary>
+        public static string QiBitly { get { return TranslasteBitly(@"https://short-links.example/packages"); } }
         public static string ScriptPath
         {
             get 

@@ -67,9 +67,8 @@ namespace QiToolkit.Classes
                     appList.Add(s);
                 }
 
-                // A single entry is skipped, so when exactly one app is installed it is not
-                // removed; an empty result also gives one entry.
-                if (appList.Count > 1)
+                // An empty result splits to one empty entry, so only that listing is skipped.
+                if (listBuilder != "")
                 {
                     foreach (string AppName in appList)
                     {

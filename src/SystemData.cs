@@ -387,7 +387,7 @@ namespace QiToolkit.Classes
                 SystemRestoreThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(SystemRestoreThread_RunWorkerCompleted);
                 // DownloadString is given a local file path, which WebClient reads as a file URI,
                 // then the script is run to call RestorePoint.
-                SystemRestoreThread.RunWorkerAsync("powershell.exe -ExecutionPolicy Bypass -command \"(new-object Net.WebClient).DownloadString('" + GlobalVar.ScriptPath + "\\Scripts\\Create_Restore_Point.ps1') | iex; RestorePoint -Description 'Qi-Toolkit Created Restore Point'");
+                SystemRestoreThread.RunWorkerAsync("powershell.exe -ExecutionPolicy Bypass -command \"(new-object Net.WebClient).DownloadString('" + GlobalVar.ScriptPath + "\\Scripts\\Create_Restore_Point.ps1') | iex; RestorePoint -Description 'Qi-Toolkit Created Restore Point'\"");
             }
             catch (Exception ee)
             {

@@ -1,3 +1,9 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+using Serilog;
+
 namespace QiToolkit.Classes
 {
     /// <summary>
@@ -29,5 +35,51 @@ namespace QiToolkit.Classes
         public static string Argument => "\"" + GlobalVar.ScriptPath +
             "Windows 10 " + Win10Version +
             "\\setup.exe\" /auto upgrade /Compat IgnoreWarning /migratedrivers all";
+
+        public static BackgroundWorker UpgradeThread;
+
+        /// <summary>
+        /// The archive is one part, so the total bar is set to one before the worker starts.
+        /// </summary>
+        public static void Upgrade()
+        {
+            try
+            {
+                var fc = new FindControl();
+                GlobalFunctions.DisableButtons();
+                ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum = 1;
+                UpgradeThread = new BackgroundWorker();
+                UpgradeThread.DoWork += UpgradeThread_DoWork;
+                UpgradeThread.RunWorkerCompleted += UpgradeThread_RunWorkerCompleted;
+                UpgradeThread.RunWorkerAsync();
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex, "Windows 10 Upgrade Button");
+                Log.Error(ex.Message);
+            }
+        }
+
+        public static void UpgradeThread_DoWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Destination));
+                GlobalFunctions.UpdateLogBox("Downloading " + Software);
+                GlobalFunctions.DownloadFileFragments(Source, Destination, Software);
+                GlobalFunctions.FileExtract(Destination, Path.GetDirectoryName(Destination));
+                GlobalFunctions.RunCommand(Argument);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex, "Windows 10 Upgrade");
+                Log.Error(ex.Message);
+            }
+        }
+
+        public static void UpgradeThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            GlobalFunctions.EnableButtons();
+        }
     }
 }

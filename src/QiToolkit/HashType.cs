@@ -1,0 +1,9 @@
+namespace QiToolkit
+{
+    enum HashType
+    {
+        MD5,
+        SHA1,
+        SHA512
+    }
+}

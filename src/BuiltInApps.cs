@@ -97,15 +97,17 @@ namespace QiToolkit.Classes
         {
 
             List<object> appList = new List<object>();
+            // Set before the listing runs, so a listing that fails leaves an empty list and not
+            // the last one or none.
+            Win10List = appList;
             string listBuilder = GlobalFunctions.ReturnCommand(@"powershell.exe -ExecutionPolicy Bypass -command ""$AppsList = 'Microsoft.3DBuilder', 'microsoft.windowscommunicationsapps', 'Microsoft.MicrosoftOfficeHub', 'Microsoft.SkypeApp', 'Microsoft.Getstarted', 'Microsoft.ZuneMusic', 'Microsoft.MicrosoftSolitaireCollection', 'Microsoft.ZuneVideo', 'Microsoft.Office.OneNote', 'Microsoft.People', 'Microsoft.XboxApp', 'Microsoft.Messaging', 'Microsoft.Microsoft3DViewer', 'Microsoft.WindowsFeedbackHub', 'Microsoft.GetHelp', 'Microsoft.OneConnect', 'Microsoft.BingWeather'; $apps = @(); ForEach ($App in $AppsList) { if ((Get-AppxPackage $App).PackageFullName) { $apps += $app; } } $apps -join ',';""");
 
-            // With nothing installed the output splits to a single empty entry, so Win10List is
-            // never empty; that entry matches no case and enables no checkbox.
+            // With nothing installed the output splits to a single empty entry; that entry
+            // matches no case and enables no checkbox.
             foreach (object s in listBuilder.Split(','))
             {
                 appList.Add(s);
             }
-            Win10List = appList;
 
         }
 

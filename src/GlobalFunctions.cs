@@ -315,7 +315,7 @@ namespace QiToolkit.Classes
                 var startInfo = new ProcessStartInfo
                 {
                     Verb = "RunAs",
-                    RedirectStandardError = true,
+                    RedirectStandardError = false,
                     RedirectStandardOutput = true,
                     UseShellExecute = false,
                     CreateNoWindow = true,
@@ -335,6 +335,7 @@ namespace QiToolkit.Classes
                 var message = process.StandardOutput.ReadToEnd();
 
                 process.WaitForExit();
+                process.Close();
 
                 message = message.Replace(Environment.NewLine, string.Empty);
 
@@ -637,6 +638,7 @@ namespace QiToolkit.Classes
 
         public static void DownloadFile(string software, int integer, string source, string destination, ProgressBar progress)
         {
+            var tries = 0;
             do
             {
                 var fc = new FindControl();
@@ -694,7 +696,7 @@ namespace QiToolkit.Classes
                                     totalBytes += bytesRead;
 
                                     var bytesIn = double.Parse(totalBytes.ToString());
-                                    var percentage = bytesIn / GlobalVar.TotalBytesToReceive * 100;
+                                    var percentage = GlobalVar.TotalBytesToReceive > 0 ? bytesIn / GlobalVar.TotalBytesToReceive * 100 : 0;
                                     percentage = Math.Round(percentage, 0);
                                     if (progress.InvokeRequired)
                                     {
@@ -740,7 +742,9 @@ namespace QiToolkit.Classes
 
                 GlobalVar.DownloadedFileInfo = new FileInfo(destination);
             }
-            while (GlobalVar.DownloadedFileInfo.Length != GlobalVar.TotalBytesToReceive);
+            // An unknown size (no Content-Length, or the HEAD request failed) isn't retried, and a
+            // part that keeps failing is tried three times.
+            while (GlobalVar.TotalBytesToReceive > 0 && GlobalVar.DownloadedFileInfo.Length != GlobalVar.TotalBytesToReceive && ++tries < 3);
         }
 
         public static void FileExtract(string extractFile, string extractDestination)

@@ -48,9 +48,10 @@ namespace QiToolkit.Classes
                 // This sets the protocol for every later request in the process, not only this
                 // one.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                WebResponse resp = req.GetResponse();
-
-                return resp.Headers[HttpResponseHeader.Location];
+                using (WebResponse resp = req.GetResponse())
+                {
+                    return resp.Headers[HttpResponseHeader.Location];
+                }
             }
             catch (Exception ex)
             {

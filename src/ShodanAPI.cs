@@ -80,8 +80,8 @@ namespace QiToolkit.Classes
                 else
                 {
                     // Any text that isn't dotted-quad shaped is sent as a free-text search query,
-                    // unescaped.
-                    var client = new RestClient(url.Replace("/tools/myip", "/shodan/host/search?key=" + Key + "&query=" + FormFind.Ctrl(FormFind.TheForm("TechInstaller"), "shodanIPTextBox").Text));
+                    // escaped so that characters such as & and # stay part of it.
+                    var client = new RestClient(url.Replace("/tools/myip", "/shodan/host/search?key=" + Key + "&query=" + Uri.EscapeDataString(FormFind.Ctrl(FormFind.TheForm("TechInstaller"), "shodanIPTextBox").Text)));
                     client.Timeout = -1;
                     var request = new RestRequest(Method.GET);
                     IRestResponse response = client.Execute(request);

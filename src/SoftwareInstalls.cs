@@ -163,12 +163,13 @@ namespace QiToolkit.Classes
 
         /// <summary>
         /// Maps the combo box text to the download name, archive path and setup command line; an
-        /// unknown choice leaves the earlier values as they were.
+        /// unknown choice leaves OfficeDownload null, so an earlier choice isn't installed again.
         /// </summary>
         public static void GetOfficeCommands(string Office)
         {
             try
             {
+                OfficeDownload = null;
                 switch (Office)
                 {
                     case "--Select--":
@@ -244,6 +245,7 @@ namespace QiToolkit.Classes
                 if (Osname != null)
                 {
                     object RegOsVersion = Osname.GetValue("CurrentBuild");
+                    Osname.Close();
                     if (RegOsVersion != null)
                     {
                         int versionHolder = Convert.ToInt32(RegOsVersion);
@@ -254,12 +256,13 @@ namespace QiToolkit.Classes
                         }
                         else if (versionHolder >= 7601)
                         {
-                            // Only the PowerShell 3 engine key is read; if it's missing, nothing
-                            // happens and nothing is logged.
-                            RegistryKey Pshell = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\PowerShell\3\PowerShellEngine\");
+                            // PowerShell 3 and later keep their engine key under 3; without it,
+                            // PowerShell 2 is read from the key under 1.
+                            RegistryKey Pshell = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\PowerShell\3\PowerShellEngine\") ?? Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\PowerShell\1\PowerShellEngine\");
                             if (Pshell != null)
                             {
                                 object RegPowershell = Pshell.GetValue("PowerShellVersion");
+                                Pshell.Close();
                                 if (RegPowershell != null)
                                 {
                                     // The registry string has to parse as a Version, for example
@@ -269,7 +272,7 @@ namespace QiToolkit.Classes
                                     if (RegPshell < new Version("5.1"))
                                     {
                                         CreateBackgroundWorker();
-                                        if (Software == null) { Software = new List<object>(); }
+                                        Software = new List<object>();
                                         // Only exactly 3.0 goes through the two-step path; any
                                         // other version below 5.1 gets the "Powershell" package.
                                         if (RegPshell == new Version("3.0"))
@@ -278,9 +281,6 @@ namespace QiToolkit.Classes
                                             if (DialogResult == DialogResult.Yes)
                                             {
                                                 GlobalFunctions.UpdateLogBox(string.Format(System.Globalization.CultureInfo.CurrentCulture, "powershell4"));
-                                                // Entries are appended to any list left from an
-                                                // earlier run, so packages chosen before get
-                                                // installed again.
                                                 Software.Add("powershell4");
                                                 SoftwareThread.RunWorkerAsync();
                                                 GlobalFunctions.DisableButtons();

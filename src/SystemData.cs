@@ -175,7 +175,7 @@ namespace QiToolkit.Classes
                     foreach (ManagementObject environment in searcher.Get())
                     {
                         environment.Get();
-                        Serial = environment["SerialNumber"].ToString();
+                        Serial = environment["SerialNumber"]?.ToString() ?? "null";
                     }
                 }
 
@@ -244,7 +244,7 @@ namespace QiToolkit.Classes
                     RegistryKey ID = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Labtech\Service");
                     if (ID != null)
                     {
-                        Automate.AgentID = ID.GetValue("ID").ToString();
+                        Automate.AgentID = Convert.ToString(ID.GetValue("ID"));
                     }
                     ID.Close();
                 }
@@ -314,9 +314,8 @@ namespace QiToolkit.Classes
                 // Empty rows act as visual separators between the sections of the grid.
                 grid.Rows.Add("", "");
                 grid.Rows.Add("Network Cards", "");
-                ManagementClass mgmtClass = new ManagementClass("Win32_NetworkAdapterConfiguration");
-                ManagementObjectCollection mgmtCollection = mgmtClass.GetInstances();
-
+                using (ManagementClass mgmtClass = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+                using (ManagementObjectCollection mgmtCollection = mgmtClass.GetInstances())
                 foreach (ManagementObject mgmtObj in mgmtCollection)
                 {
                     try

@@ -4,7 +4,7 @@
 - short-links.example, and updates.example/update-xml: the short-link service; a HEAD or GET
   answers a redirect whose Location is the toolkit XML or the package base folder.
 - updates.example: the toolkit XML (stubs/toolkit.xml, each update's md5 computed from its file)
-  and the package files under stubs/packages.
+  and the package files in the folder QI_PACKAGES names (stubs/run's working copy of stubs/packages).
 - api.shodan.io: the Shodan API: tools/myip, shodan/host/{ip} and shodan/host/search, answered from
   the request and the records in stubs/shodan.json.
 Usage: server.py PORT CERTFILE KEYFILE
@@ -19,7 +19,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, unquote, urlsplit
 
 STUBS = os.path.dirname(os.path.abspath(__file__))
-PACKAGES = os.path.join(STUBS, "packages")
+PACKAGES = os.path.abspath(os.environ["QI_PACKAGES"])
 LINKS = {
     ("short-links.example", "/toolkit-xml"): "https://updates.example/toolkit.xml",
     ("short-links.example", "/packages"): "https://updates.example/packages/",

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using QiToolkit.Classes;
@@ -10,38 +11,38 @@ namespace QiToolkit.Tests
     /// </summary>
     public class ServerJobTests
     {
-        [Fact]
-        public void OfficeAsksForAVersionThenDownloadsExtractsAndSetsUpBusiness()
+        static string InstallOffice(string version)
         {
             Window.Do(() =>
             {
                 Window.Get<CheckBox>("Office365Checkbox").Checked = true;
-                Window.Get<ComboBox>("comboBox365").SelectedIndex = 0;
+                Window.Get<ComboBox>("comboBox365").SelectedItem = version;
             });
             Window.ClearLog();
             Window.Click("InstallSoftware");
             Window.WaitForEnabled("InstallSoftware");
-            Assert.Contains("Please select a valid office version", Window.Log);
+            return Window.Log;
+        }
+
+        [Fact]
+        public void OfficeAsksForAVersionThenDownloadsExtractsAndSetsUpBusiness()
+        {
+            Assert.Contains("Please select a valid office version", InstallOffice("--Select--"));
 
             var archive = GlobalVar.ScriptPath + "Office 365\\Business\\x64\\Office 365 Business x64.zip";
             File.Delete(GlobalVar.ScriptPath + "7za.exe");
             File.Delete(archive + ".001");
             File.Delete(archive + ".002");
-            Window.Do(() =>
-            {
-                Window.Get<CheckBox>("Office365Checkbox").Checked = true;
-                Window.Get<ComboBox>("comboBox365").SelectedItem = "Office 365 Business";
-            });
-            Window.ClearLog();
-            Window.Click("InstallSoftware");
-            Window.WaitForLog("configuration-Office365-x64.xml");
-            Window.WaitForEnabled("InstallSoftware");
+            var log = InstallOffice("Office 365 Business");
 
             Assert.Contains("part 2 of Office_365_Business_x64", File.ReadAllText(archive + ".002"));
             Assert.True(File.Exists(archive + ".001"));
             Assert.True(File.Exists(GlobalVar.ScriptPath + "7za.exe"));
-            Assert.Contains("Office 365 Business x64.zip.001\" -aoa -oC:\\office365", Window.Log);
-            Assert.Contains("setup.exe /Configure", Window.Log);
+            Assert.Contains("Office 365 Business x64.zip.001\" -aoa -oC:\\office365", log);
+            Assert.Contains("setup.exe /Configure", log);
+
+            // Going back to no version doesn't install the earlier one again.
+            Assert.Contains("Please select a valid office version", InstallOffice("--Select--"));
         }
 
         [Fact]
@@ -56,6 +57,13 @@ namespace QiToolkit.Tests
 
             Assert.Contains("Windows 10 2004 x64 upgrade archive", File.ReadAllText(Windows.Destination));
             Assert.Contains("Win10 2004 x64.zip\" -aoa", Window.Log);
+
+            // With the archive gone from the server, the job ends instead of retrying for ever.
+            var served = Path.Combine(Environment.GetEnvironmentVariable("QI_PACKAGES"), "AutoMate/Microsoft/Windows/2004_Upgrade/Win10_2004_x64.zip");
+            File.Move(served, served + ".gone");
+            Window.Click("Win10UpgradeBtn");
+            Window.WaitForEnabled("Win10UpgradeBtn");
+            File.Move(served + ".gone", served);
         }
 
         [Fact]

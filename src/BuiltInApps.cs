@@ -28,7 +28,7 @@ namespace QiToolkit.Classes
         /// Selects what the worker does: false lists installed apps, true removes RemoveWin10Apps.
         /// Reset to false only after a removal completes.
         /// </summary>
-        public static bool Execute1
+        public static bool Removing
         {
             get; set;
         }
@@ -76,10 +76,10 @@ namespace QiToolkit.Classes
 
                 CreateBackgroundWorker();
                 GlobalFunctions.DisableButtons();
-                // Must run before Execute1 is set and the worker started, so RemoveWin10Apps holds
+                // Must run before Removing is set and the worker started, so RemoveWin10Apps holds
                 // this run's selection.
                 Win10AppRemoval();
-                Execute1 = true;
+                Removing = true;
                 BuiltInAppsThread.RunWorkerAsync();
                 ((GroupBox)Ctrl.Ctrl(Ctrl.TheForm("TechInstaller"), "BuiltIngroupBox")).Visible = false;
             }
@@ -152,7 +152,7 @@ namespace QiToolkit.Classes
         {
             try
             {
-                if (!Execute1)
+                if (!Removing)
                 {
                     PopulateBuiltIn();
                 }
@@ -188,7 +188,7 @@ namespace QiToolkit.Classes
         public static void BuiltInAppsThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             var Ctrl = new FindControl();
-            if (!Execute1)
+            if (!Removing)
             {
                 foreach (string s in Win10List)
                 {
@@ -343,7 +343,7 @@ namespace QiToolkit.Classes
                 }
 
                 // Returns the worker to listing mode for the next Open.
-                Execute1 = false;
+                Removing = false;
                 GlobalFunctions.EnableButtons();
             }
 

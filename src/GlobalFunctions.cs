@@ -520,7 +520,7 @@ namespace QiToolkit.Classes
             try
             {
                 GlobalVar.XmlDoc = new XmlDocument();
-                GlobalVar.XmlDoc.Load(GlobalVar.TranslasteBitly(@"https://short-links.example/toolkit-xml"));
+                GlobalVar.XmlDoc.Load(GlobalVar.TranslateBitly(@"https://short-links.example/toolkit-xml"));
                 var node = GlobalVar.XmlDoc.DocumentElement.SelectSingleNode("//download[@appName='" + package + "']");
                 var software = node["software"].InnerText;
                 var source = node["source"].InnerText;
@@ -636,7 +636,7 @@ namespace QiToolkit.Classes
             }
         }
 
-        public static void DownloadFile(string software, int integer, string source, string destination, ProgressBar progress)
+        public static void DownloadFile(string software, int part, string source, string destination, ProgressBar progress)
         {
             var tries = 0;
             do
@@ -686,7 +686,7 @@ namespace QiToolkit.Classes
 
                             var buffer = new byte[1024];
                             var bytesRead = 0;
-                            Log.Information("Downloading " + software + " part " + integer.ToString() + " of " + ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum.ToString());
+                            Log.Information("Downloading " + software + " part " + part.ToString() + " of " + ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum.ToString());
                             try
                             {
                                 do
@@ -711,12 +711,12 @@ namespace QiToolkit.Classes
                                     {
                                         ((Label)fc.Ctrl(fc.TheForm("TechInstaller"), "lblDownloadProgress")).Invoke((MethodInvoker)(delegate ()
                                         {
-                                            ((Label)fc.Ctrl(fc.TheForm("TechInstaller"), "lblDownloadProgress")).Text = "Downloading " + software + " part " + integer.ToString() + " of " + ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum.ToString() + ": " + FormatBytes((long)bytesIn, 1, true) + "/" + FormatBytes((long)GlobalVar.TotalBytesToReceive, 1, true);
+                                            ((Label)fc.Ctrl(fc.TheForm("TechInstaller"), "lblDownloadProgress")).Text = "Downloading " + software + " part " + part.ToString() + " of " + ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum.ToString() + ": " + FormatBytes((long)bytesIn, 1, true) + "/" + FormatBytes((long)GlobalVar.TotalBytesToReceive, 1, true);
                                         }));
                                     }
                                     else
                                     {
-                                        ((Label)fc.Ctrl(fc.TheForm("TechInstaller"), "lblDownloadProgress")).Text = "Downloading " + software + " part " + integer.ToString() + " of " + ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum.ToString() + ": " + FormatBytes((long)bytesIn, 1, true) + "/" + FormatBytes((long)GlobalVar.TotalBytesToReceive, 1, true);
+                                        ((Label)fc.Ctrl(fc.TheForm("TechInstaller"), "lblDownloadProgress")).Text = "Downloading " + software + " part " + part.ToString() + " of " + ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum.ToString() + ": " + FormatBytes((long)bytesIn, 1, true) + "/" + FormatBytes((long)GlobalVar.TotalBytesToReceive, 1, true);
                                     }
                                 } while (bytesRead > 0);
                             }
@@ -767,7 +767,7 @@ namespace QiToolkit.Classes
                         ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum = 1;
                     }
 
-                    DownloadFileFragments(GlobalVar.TranslasteBitly(@"https://short-links.example/packages") + "AutoMate/Tools/7za.exe", GlobalVar.ScriptPath + "7za.exe", "7zip");
+                    DownloadFileFragments(GlobalVar.TranslateBitly(@"https://short-links.example/packages") + "AutoMate/Tools/7za.exe", GlobalVar.ScriptPath + "7za.exe", "7zip");
                 }
             }
             catch (Exception e)
@@ -803,7 +803,7 @@ namespace QiToolkit.Classes
                 var c = new FindControl();
 
                 XmlDocument xml = new XmlDocument();
-                xml.Load(GlobalVar.TranslasteBitly(@"https://short-links.example/toolkit-xml"));
+                xml.Load(GlobalVar.TranslateBitly(@"https://short-links.example/toolkit-xml"));
                 var node = xml.DocumentElement.SelectSingleNode("//update[@appId='Fendania-Toolkit']");
                 GlobalVar.UpdateVersion = new Version(node["version"].InnerText);
                 GlobalVar.UpdateUrl = node["url"].InnerText;
@@ -832,7 +832,7 @@ namespace QiToolkit.Classes
                                 var fileMD5 = BitConverter.ToString(hash).Replace("-", "").ToUpperInvariant();
                                 if (fileMD5 == GlobalVar.UpdateMD5)
                                 {
-                                    UpdateApplcation(GlobalVar.ScriptPath + "Fendania-Toolkit.exe", currentPath + @"\Fendania-Toolkit.exe", tempFilePath, GlobalVar.UpdateArgs);
+                                    UpdateApplication(GlobalVar.ScriptPath + "Fendania-Toolkit.exe", currentPath + @"\Fendania-Toolkit.exe", tempFilePath, GlobalVar.UpdateArgs);
                                     Application.Exit();
                                 }
                                 else
@@ -858,7 +858,7 @@ namespace QiToolkit.Classes
             }
         }
 
-        public static void UpdateApplcation(string tempFilePath, string currentPath, string newPath, string launchArgs)
+        public static void UpdateApplication(string tempFilePath, string currentPath, string newPath, string launchArgs)
         {
             try
             {

@@ -22,7 +22,7 @@ namespace QiToolkit.Classes
                 // The descriptor is loaded from wherever the short link redirects to; if the
                 // redirect cannot be resolved, Load receives null and the failure lands in the
                 // catch below, leaving XmlDoc as an empty document.
-                XmlDoc.Load((TranslasteBitly("https://updates.example/update-xml")));
+                XmlDoc.Load((TranslateBitly("https://updates.example/update-xml")));
             }
             catch (Exception ex)
             {
@@ -34,7 +34,7 @@ namespace QiToolkit.Classes
         /// Returns the Location header of a single HEAD request without following it, or null when
         /// the request fails or the response carries no Location.
         /// </summary>
-        public static string TranslasteBitly(string uri)
+        public static string TranslateBitly(string uri)
         {
             try
             {
@@ -66,7 +66,7 @@ namespace QiToolkit.Classes
         /// <summary>
         /// The package base address, resolved through the short link as FileExtract does for 7za.
         /// </summary>
-        public static string QiBitly { get { return TranslasteBitly(@"https://short-links.example/packages"); } }
+        public static string QiBitly { get { return TranslateBitly(@"https://short-links.example/packages"); } }
         public static string ScriptPath
         {
             get 

@@ -147,12 +147,12 @@ namespace QiToolkit.Classes
             try
             {
                 FindControl FormFind = new FindControl();
-                List<object> sooft = new List<object>();
+                List<object> softwareList = new List<object>();
                 foreach (string checkBoxSelected in ((CheckedListBox)FormFind.Ctrl(FormFind.TheForm("TechInstaller"), "SoftwareListBox")).CheckedItems)
                 {
-                    sooft.Add(checkBoxSelected);
+                    softwareList.Add(checkBoxSelected);
                 }
-                Software = sooft;
+                Software = softwareList;
             }
             catch (Exception ee)
             {

@@ -73,7 +73,7 @@ namespace QiToolkit.Classes
 
         public static string GPU { get; set; }
 
-        public static ISearchResult Windowsudpates { get; set; }
+        public static ISearchResult WindowsUpdates { get; set; }
         public static UpdateCollection SelectedUpdates { get; set; }
 
         /// <summary>

@@ -534,19 +534,19 @@ namespace QiToolkit.Classes
                     {
                         ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Invoke((MethodInvoker)(delegate ()
                         {
-                            ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum = int.Parse(node["fileParts"].InnerText.ToString());
+                            ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum = int.Parse(node["fileParts"].InnerText);
                         }));
                     }
                     else
                     {
-                        ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum = int.Parse(node["fileParts"].InnerText.ToString());
+                        ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum = int.Parse(node["fileParts"].InnerText);
                     }
 
                     DownloadFileFragments(source, destination, software);
                     if (node["extract"].InnerText == "true")
                     {
                         UpdateLogBox("Extracting " + destination + " To " + Path.GetDirectoryName(destination));
-                        if (int.Parse(node["fileParts"].InnerText.ToString()) == 1)
+                        if (int.Parse(node["fileParts"].InnerText) == 1)
                         {
                             FileExtract(destination, Path.GetDirectoryName(destination));
                         }
@@ -695,16 +695,16 @@ namespace QiToolkit.Classes
                                     sw.Write(buffer, 0, bytesRead);
                                     totalBytes += bytesRead;
 
-                                    var bytesIn = double.Parse(totalBytes.ToString());
+                                    double bytesIn = totalBytes;
                                     var percentage = GlobalVar.TotalBytesToReceive > 0 ? bytesIn / GlobalVar.TotalBytesToReceive * 100 : 0;
                                     percentage = Math.Round(percentage, 0);
                                     if (progress.InvokeRequired)
                                     {
-                                        progress.Invoke(new Action(() => progress.Value = int.Parse(Math.Truncate(percentage).ToString())));
+                                        progress.Invoke(new Action(() => progress.Value = (int)percentage));
                                     }
                                     else
                                     {
-                                        progress.Invoke(new Action(() => progress.Value = int.Parse(Math.Truncate(percentage).ToString())));
+                                        progress.Invoke(new Action(() => progress.Value = (int)percentage));
                                     }
 
                                     if (((Label)fc.Ctrl(fc.TheForm("TechInstaller"), "lblDownloadProgress")).InvokeRequired)
@@ -767,7 +767,7 @@ namespace QiToolkit.Classes
                         ((ProgressBar)fc.Ctrl(fc.TheForm("TechInstaller"), "TotalProgress")).Maximum = 1;
                     }
 
-                    DownloadFileFragments(GlobalVar.TranslateBitly(@"https://short-links.example/packages") + "AutoMate/Tools/7za.exe", GlobalVar.ScriptPath + "7za.exe", "7zip");
+                    DownloadFileFragments(GlobalVar.QiBitly + "AutoMate/Tools/7za.exe", GlobalVar.ScriptPath + "7za.exe", "7zip");
                 }
             }
             catch (Exception e)
@@ -837,7 +837,7 @@ namespace QiToolkit.Classes
                                 }
                                 else
                                 {
-                                    UpdateLogBox(String.Format(CultureInfo.CurrentCulture, "There was an error downloading the update"));
+                                    UpdateLogBox("There was an error downloading the update");
                                 }
                             }
                         }

@@ -22,7 +22,7 @@ namespace QiToolkit.Classes
                 // The descriptor is loaded from wherever the short link redirects to; if the
                 // redirect cannot be resolved, Load receives null and the failure lands in the
                 // catch below, leaving XmlDoc as an empty document.
-                XmlDoc.Load((TranslateBitly("https://updates.example/update-xml")));
+                XmlDoc.Load(TranslateBitly("https://updates.example/update-xml"));
             }
             catch (Exception ex)
             {

@@ -33,7 +33,7 @@ namespace QiToolkit.Classes
                 IRestResponse response = client.Execute(request);
                 // The response body is a JSON string, so its surrounding quotes are stripped to
                 // leave a bare address in the text box.
-                FormFind.Ctrl(FormFind.TheForm("TechInstaller"), "shodanIPTextBox").Text = response.Content.ToString().Replace("\"", "");
+                FormFind.Ctrl(FormFind.TheForm("TechInstaller"), "shodanIPTextBox").Text = response.Content.Replace("\"", "");
             }
             catch (Exception ee)
             {

@@ -65,7 +65,7 @@ namespace QiToolkit.Classes
                     }
                     else
                     {
-                        GlobalFunctions.UpdateLogBox(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Please select a valid office version"));
+                        GlobalFunctions.UpdateLogBox("Please select a valid office version");
                     }
                 }
             }
@@ -277,10 +277,10 @@ namespace QiToolkit.Classes
                                         // other version below 5.1 gets the "Powershell" package.
                                         if (RegPshell == new Version("3.0"))
                                         {
-                                            var DialogResult = MessageBox.Show(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Powershell 3 detected, You must upgrade to 4 prior to 5. Would you like to upgrade to version 4 now?"), string.Format(System.Globalization.CultureInfo.CurrentCulture, "Powershell 4"), MessageBoxButtons.YesNo);
+                                            var DialogResult = MessageBox.Show("Powershell 3 detected, You must upgrade to 4 prior to 5. Would you like to upgrade to version 4 now?", "Powershell 4", MessageBoxButtons.YesNo);
                                             if (DialogResult == DialogResult.Yes)
                                             {
-                                                GlobalFunctions.UpdateLogBox(string.Format(System.Globalization.CultureInfo.CurrentCulture, "powershell4"));
+                                                GlobalFunctions.UpdateLogBox("powershell4");
                                                 Software.Add("powershell4");
                                                 SoftwareThread.RunWorkerAsync();
                                                 GlobalFunctions.DisableButtons();
@@ -289,12 +289,12 @@ namespace QiToolkit.Classes
                                             else if (DialogResult == DialogResult.No)
                                             {
 
-                                                GlobalFunctions.UpdateLogBox(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Upgrade Canceled"));
+                                                GlobalFunctions.UpdateLogBox("Upgrade Canceled");
                                             }
                                         }
                                         else
                                         {
-                                            GlobalFunctions.UpdateLogBox(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Powershell"));
+                                            GlobalFunctions.UpdateLogBox("Powershell");
                                             Software.Add("Powershell");
                                             SoftwareThread.RunWorkerAsync();
                                             GlobalFunctions.DisableButtons();
@@ -303,7 +303,7 @@ namespace QiToolkit.Classes
                                     }
                                     else
                                     {
-                                        GlobalFunctions.UpdateLogBox(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Powershell 5 already detected"));
+                                        GlobalFunctions.UpdateLogBox("Powershell 5 already detected");
                                     }
 
                                 }
@@ -332,7 +332,7 @@ namespace QiToolkit.Classes
                 var FeatureList = new List<object>();
                 {
 
-                    GlobalFunctions.UpdateLogBox(string.Format(System.Globalization.CultureInfo.CurrentCulture, "dotnet3.5"));
+                    GlobalFunctions.UpdateLogBox("dotnet3.5");
                     FeatureList.Add("dotnet3.5");
                     CreateBackgroundWorker();
                     Software = FeatureList;

@@ -31,7 +31,7 @@ namespace QiToolkit.Classes
                 }
                 // The embedded script is rewritten on every run so the command below always finds
                 // a current copy.
-                File.WriteAllBytes((GlobalVar.ScriptPath + "\\Scripts\\Create_Restore_Point.ps1"), Resources.Create_Restore_Point);
+                File.WriteAllBytes(GlobalVar.ScriptPath + "\\Scripts\\Create_Restore_Point.ps1", Resources.Create_Restore_Point);
                 // The worker argument holds the full command line that CreateSystemRestore builds.
                 GlobalFunctions.RunCommand(e.Argument.ToString());
             }

@@ -64,7 +64,7 @@ namespace QiToolkit.Classes
         public static XmlDocument XmlDoc { get; set; }
         public static Uri UpdateXmlLocation { get { return new Uri("https://updates.example/update-xml"); } }
         /// <summary>
-        /// The package base address, resolved through the short link as FileExtract does for 7za.
+        /// The package base address, resolved through its short link.
         /// </summary>
         public static string QiBitly { get { return TranslateBitly(@"https://short-links.example/packages"); } }
         public static string ScriptPath

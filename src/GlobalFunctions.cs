@@ -383,6 +383,8 @@ namespace QiToolkit.Classes
                     Thread.Sleep(250);
                 }
 
+                // Waits for the last redirected lines, which can arrive after the exit.
+                process.WaitForExit();
                 process.Close();
 
                 DisableMarqueeProgressBar();
